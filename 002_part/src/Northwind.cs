@@ -2,6 +2,7 @@ using System.Data;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq.Expressions;
+using System.Runtime.Serialization;
 namespace WebApplication
 {
     [DatabaseAttribute(Name="Northwind")]
@@ -41,5 +42,54 @@ namespace WebApplication
                 return this.GetTable<Customer>();
             }
         }
+    }
+
+    [Table(Name="Customers")]
+    [DataContract]
+    public class Customer
+    {
+        [Column(IsPrimaryKey=true)]
+        [DataMember]
+        public string CustomerID { get; set; }
+
+        [Column]
+        [DataMember]
+        public string CompanyName { get; set; }
+
+        [Column]
+        [DataMember]
+        public string ContactName { get; set; }
+
+        [Column]
+        [DataMember]
+        public string ContactTitle { get; set; }
+
+        [Column]
+        [DataMember]
+        public string Address { get; set; }
+
+        [Column]
+        [DataMember]
+        public string City { get; set; }
+
+        [Column]
+        [DataMember]
+        public string Region { get; set; }
+
+        [Column]
+        [DataMember]
+        public string PostalCode { get; set; }
+
+        [Column]
+        [DataMember]
+        public string Country { get; set; }
+
+        [Column]
+        [DataMember]
+        public string Phone { get; set; }
+
+        [Column]
+        [DataMember]
+        public string Fax { get; set; }
     }
 }
