@@ -12,43 +12,41 @@ namespace Tests
 
         private static string Call(string operation, string entities = null)
         {
-            var client = new WebClient { Encoding = System.Text.Encoding.UTF8 };
+            var client = new WebClient();
             var address = Address + "DataService.axd/WebApplication-DomainService1/" + operation;
             return entities == null ? client.DownloadString(address) : client.UploadString(address, entities);
+        }
+
+        private static void AssertFails(Action action)
+        {
+            var e = Assert.Throws<WebException>(action);
+            Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)e.Response).StatusCode);
         }
 
         [Fact]
         public void InsertUpdateAndDeleteChangeTheCustomers()
         {
-            Call("InsertCustomer", "[{\"CustomerID\":\"TSTOP\",\"CompanyName\":\"Test\"}]");
-            Assert.Contains("{\"Address\":null,\"City\":null,\"CompanyName\":\"Test\"", Call("GetCustomers"));
-            Call("UpdateCustomer", "[{\"CustomerID\":\"TSTOP\",\"CompanyName\":\"Tested\"},{\"CustomerID\":\"TSTOP\",\"CompanyName\":\"Test\"}]");
-            Assert.Contains("\"CompanyName\":\"Tested\"", Call("GetCustomers"));
-            Call("DeleteCustomer", "[{\"CustomerID\":\"TSTOP\",\"CompanyName\":\"Tested\"}]");
-            Assert.DoesNotContain("TSTOP", Call("GetCustomers"));
+            Call("InsertCustomer", "[{\"CustomerID\":\"TEST1\",\"CompanyName\":\"A\"}]");
+            Assert.Contains("\"CompanyName\":\"A\",\"ContactName\":null,\"ContactTitle\":null,\"Country\":null,\"CustomerID\":\"TEST1\"", Call("GetCustomers"));
+            Call("UpdateCustomer", "[{\"CustomerID\":\"TEST1\",\"CompanyName\":\"B\"},{\"CustomerID\":\"TEST1\",\"CompanyName\":\"A\"}]");
+            Assert.Contains("\"CompanyName\":\"B\"", Call("GetCustomers"));
+            Call("DeleteCustomer", "[{\"CustomerID\":\"TEST1\",\"CompanyName\":\"B\"}]");
+            Assert.DoesNotContain("TEST1", Call("GetCustomers"));
         }
 
         [Fact]
         public void AStaleOriginalIsAConflict()
         {
-            Call("InsertCustomer", "[{\"CustomerID\":\"TSTCF\",\"CompanyName\":\"Current\"}]");
-            try
-            {
-                var e = Assert.Throws<WebException>(() => Call("UpdateCustomer", "[{\"CustomerID\":\"TSTCF\",\"CompanyName\":\"Mine\"},{\"CustomerID\":\"TSTCF\",\"CompanyName\":\"Stale\"}]"));
-                Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)e.Response).StatusCode);
-                Assert.Contains("\"CompanyName\":\"Current\"", Call("GetCustomers"));
-            }
-            finally
-            {
-                Call("DeleteCustomer", "[{\"CustomerID\":\"TSTCF\",\"CompanyName\":\"Current\"}]");
-            }
+            Call("InsertCustomer", "[{\"CustomerID\":\"TEST2\",\"CompanyName\":\"A\"}]");
+            AssertFails(() => Call("UpdateCustomer", "[{\"CustomerID\":\"TEST2\",\"CompanyName\":\"C\"},{\"CustomerID\":\"TEST2\",\"CompanyName\":\"B\"}]"));
+            Call("DeleteCustomer", "[{\"CustomerID\":\"TEST2\",\"CompanyName\":\"A\"}]");
+            Assert.DoesNotContain("TEST2", Call("GetCustomers"));
         }
 
         [Fact]
         public void OnlyServicesEnabledForClientAccessAreServed()
         {
-            var e = Assert.Throws<WebException>(() => new WebClient().DownloadString(Address + "DataService.axd/WebApplication-DataClasses1DataContext/GetTable"));
-            Assert.Equal(HttpStatusCode.InternalServerError, ((HttpWebResponse)e.Response).StatusCode);
+            AssertFails(() => new WebClient().DownloadString(Address + "DataService.axd/WebApplication-DataClasses1DataContext/GetTable"));
         }
     }
 }

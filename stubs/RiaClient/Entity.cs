@@ -33,14 +33,9 @@ namespace System.Windows.Ria.Data
         }
     }
 
-    [Flags]
     public enum EntityListOperations
     {
-        None = 0,
-        Add = 1,
-        Edit = 2,
-        Remove = 4,
-        All = Add | Edit | Remove
+        All
     }
 
     public class EntityList : IEnumerable

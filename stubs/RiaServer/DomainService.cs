@@ -5,7 +5,6 @@ using System.Reflection;
 
 namespace System.Web.Ria
 {
-    [AttributeUsage(AttributeTargets.Class)]
     public sealed class EnableClientAccessAttribute : Attribute
     {
     }

@@ -37,7 +37,7 @@ namespace System.Windows
         {
             var name = resourceLocator.OriginalString.Substring(resourceLocator.OriginalString.IndexOf(";component/") + 11);
             var assembly = component.GetType().Assembly;
-            var reader = new XamlXmlReader(assembly.GetManifestResourceStream(name), new XamlXmlReaderSettings { LocalAssembly = assembly });
+            var reader = new XamlXmlReader(assembly.GetManifestResourceStream(name));
             var writer = new XamlObjectWriter(reader.SchemaContext, new XamlObjectWriterSettings { RootObjectInstance = component });
             LoadingComponent = component as FrameworkElement;
             XamlServices.Transform(reader, writer);
