@@ -85,7 +85,7 @@ namespace System.Windows.Ria.Data
             var address = new Uri(new Uri(HtmlPage.Document.DocumentUri, this.ServiceUri), query.QueryName);
             using (var stream = new WebClient().OpenRead(address))
             {
-                return ((Entity[])new DataContractJsonSerializer(query.EntityType.MakeArrayType()).ReadObject(stream)).ToList();
+                return (Entity[])new DataContractJsonSerializer(query.EntityType.MakeArrayType()).ReadObject(stream);
             }
         }
     }

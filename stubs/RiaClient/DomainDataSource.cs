@@ -47,6 +47,7 @@ namespace System.Windows.Controls
 
 namespace System.Windows.Ria.Controls
 {
+    // MainPage.xaml.cs imports this namespace and uses none of it.
     internal static class Namespace
     {
     }
